@@ -1,0 +1,66 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using Microsoft.SharePoint;
+using Microsoft.SharePoint.Administration;
+using Microsoft.SharePoint.Client;
+using Microsoft.SharePoint.Utilities;
+using Microsoft.SharePoint.WebControls;
+using Microsoft.SharePoint.Taxonomy;
+using Microsoft.SharePoint.WebPartPages.Communication;
+using Microsoft.SharePoint.Navigation;
+
+
+namespace GetSubSites.GetOpenProjects
+{
+    [ToolboxItemAttribute(false)]
+    public partial class GetOpenProjects : WebPart
+    {
+        /// <summary>
+        /// Lists sub-sites whose "Project Status" list marks the project as open.
+        /// </summary>
+        public GetOpenProjects()
+        {
+        }
+        
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            // Builds the control tree and hooks Page_Load, so wp_Body is set before Load fires.
+            InitializeControl();
+            
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Microsoft.SharePoint.SPWeb site = SharePointAbstractFactory.Get.Site(SPContext.Current.Web.Url);
+
+
+            foreach (SPWeb web in site.Webs)
+            {
+                // A sub-site without a "Project Status" list, with no items, or with an empty
+                // "Open" field throws here and is silently skipped.
+                try
+                {
+                    // Only the first item of the list is read, and its field text must be exactly
+                    // "True".
+                    if(web.Lists["Project Status"].Items[0]["Open"].ToString() == "True")
+                    { 
+                        // Url and Title are HTML-encoded since they go straight into the markup
+                        // string.
+                        wp_Body.InnerHtml = wp_Body.InnerHtml + "<div class='wpitem'><div class='wpitemurl'><a href='" + System.Web.HttpUtility.HtmlEncode(web.Url) + "'> " + System.Web.HttpUtility.HtmlEncode(web.Title) + "</a></div><div class='wpitemdate'>" + web.LastItemModifiedDate.ToString() + "</div></div></br>";
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+    }
+}
