@@ -49,7 +49,9 @@ namespace GetSubSites.GetChildren
                 // Url and Title are HTML-encoded because they are spliced into raw markup; the
                 // date uses the server's current culture format.
                 wp_Body.InnerHtml = wp_Body.InnerHtml + "<div class='wpitem'><div class='wpitemurl'><a href='" + System.Web.HttpUtility.HtmlEncode(web.Url) + "'> " + System.Web.HttpUtility.HtmlEncode(web.Title) + "</a></div><div class='wpitemdate'>" + web.LastItemModifiedDate.ToString() + "</div></div></br>";
+                web.Dispose();
              }
+            site.Dispose();
         }
     }
 }

@@ -60,7 +60,9 @@ namespace GetSubSites.GetClosedProjects
                 catch (Exception)
                 {
                 }
+                web.Dispose();
             }
+            site.Dispose();
         }
 
     }

@@ -59,7 +59,9 @@ namespace GetSubSites.GetOpenProjects
                 catch (Exception)
                 {
                 }
+                web.Dispose();
             }
+            site.Dispose();
         }
 
     }

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 
 namespace Microsoft.SharePoint
 {
-    public class SPWeb
+    public class SPWeb : IDisposable
     {
         internal SPWeb(XElement element)
         {
@@ -31,6 +31,13 @@ namespace Microsoft.SharePoint
         /// As in SharePoint, a title that the web lacks throws.
         /// </summary>
         public Dictionary<string, SPList> Lists { get; private set; }
+
+        /// <summary>
+        /// SharePoint releases the web's native request here; the stand-in holds none.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
     public class SPList
