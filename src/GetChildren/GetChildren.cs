@@ -39,7 +39,7 @@ namespace GetSubSites.GetChildren
         protected void Page_Load(object sender, EventArgs e)
         {
             
-            Microsoft.SharePoint.SPWeb site = SharePointAbstractFactory.Get.Site(SPContext.Current.Web.Url);
+            SPWeb site = SharePointAbstractFactory.Get.Site(SPContext.Current.Web.Url);
                 
 
             // Only direct children of the current site are listed; a site with no sub-sites leaves

@@ -38,7 +38,7 @@ namespace GetSubSites.GetClosedProjects
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            Microsoft.SharePoint.SPWeb site = SharePointAbstractFactory.Get.Site(SPContext.Current.Web.Url);
+            SPWeb site = SharePointAbstractFactory.Get.Site(SPContext.Current.Web.Url);
 
             foreach (SPWeb web in site.Webs)
             {
