@@ -21,7 +21,7 @@ namespace GetSubSites.GetChildren
     public partial class GetChildren : WebPart
     {    
         /// <summary>
-        /// Comment-free web part that lists every direct sub-site of the current site, each with a
+        /// Web part that lists every direct sub-site of the current site, each with a
         /// link and its last item change date.
         /// </summary>
         public GetChildren()
