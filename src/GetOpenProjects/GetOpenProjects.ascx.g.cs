@@ -30,8 +30,7 @@ namespace GetSubSites.GetOpenProjects
         {
             IParserAccessor parser = control;
             parser.AddParsedSubObject(new LiteralControl("\r\n<div class=\"cstm_Main\">\r\n    "));
-            HtmlGenericControl body = BuildBodyControl();
-            parser.AddParsedSubObject(body);
+            parser.AddParsedSubObject(BuildBodyControl());
             parser.AddParsedSubObject(new LiteralControl("\r\n</div>"));
         }
 
